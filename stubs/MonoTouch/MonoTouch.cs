@@ -19,7 +19,7 @@ namespace MonoTouch.Foundation
 
 		protected bool IsDirectBinding { get; set; }
 
-		public NSObject (NSObjectFlag x)
+		public NSObject (NSObjectFlag t)
 		{
 			Handle = GCHandle.ToIntPtr (GCHandle.Alloc (this));
 		}
