@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.CompilerServices;
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
 using PelveMex;
@@ -57,7 +59,21 @@ public class CarouselTests
 		Assert.Same (carouselDelegate, carousel.Delegate);
 		Assert.Equal (3u, carousel.DataSource.NumberOfItemsInCarousel (carousel));
 
+		// The native carousel only assigns its data source and delegate: the binding keeps them alive.
+		HandOverNew (carousel);
+		GC.Collect ();
+		GC.WaitForPendingFinalizers ();
+		Assert.Equal (3u, carousel.DataSource.NumberOfItemsInCarousel (carousel));
+		Assert.IsType<AppDelegate> (carousel.Delegate);
+
 		carousel.Delegate = null;
 		Assert.Null (carousel.Delegate);
+	}
+
+	[MethodImpl (MethodImplOptions.NoInlining)]
+	static void HandOverNew (iCarousel carousel)
+	{
+		carousel.DataSource = new AppDataSource ();
+		carousel.Delegate = new AppDelegate ();
 	}
 }

@@ -29,6 +29,7 @@ namespace PelveMex
 			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
 		}
 
+		object __mt_DataSource_var;
 		public virtual ICarouselDataSource DataSource {
 			[Export ("dataSource")]
 			get {
@@ -45,9 +46,11 @@ namespace PelveMex
 				} else {
 					MonoTouch.ObjCRuntime.Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setDataSource:"), value == null ? IntPtr.Zero : value.Handle);
 				}
+				__mt_DataSource_var = value;
 			}
 		}
 
+		object __mt_Delegate_var;
 		public virtual ICarouselDelegate Delegate {
 			[Export ("delegate")]
 			get {
@@ -64,6 +67,7 @@ namespace PelveMex
 				} else {
 					MonoTouch.ObjCRuntime.Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setDelegate:"), value == null ? IntPtr.Zero : value.Handle);
 				}
+				__mt_Delegate_var = value;
 			}
 		}
 

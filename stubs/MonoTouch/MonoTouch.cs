@@ -1,6 +1,7 @@
 // A stand-in for MonoTouch (Xamarin's binding of iOS) and the Objective-C runtime under it, which run
 // only on Apple's systems. It holds just the members that PelveMex calls. An object's handle is a
-// GCHandle to it; a message whose selector starts with "init" answers its receiver, "setFoo:" keeps
+// weak GCHandle to it, as the runtime keeps no managed object alive for a property that only assigns
+// it; a message whose selector starts with "init" answers its receiver, "setFoo:" keeps
 // its argument on the receiver and "foo" answers it. There is no class hierarchy, so a send to super
 // goes to the receiver itself.
 using System;
@@ -21,7 +22,7 @@ namespace MonoTouch.Foundation
 
 		public NSObject (NSObjectFlag t)
 		{
-			Handle = GCHandle.ToIntPtr (GCHandle.Alloc (this));
+			Handle = GCHandle.ToIntPtr (GCHandle.Alloc (this, GCHandleType.Weak));
 		}
 
 		public NSObject (IntPtr handle)
